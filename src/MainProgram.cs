@@ -61,7 +61,7 @@ namespace AppContainer
             if (await Task.WhenAny(task, Task.Delay(TimeOut_Task)) == task)
             {
                 //Task finish
-                if (task.Result)
+                if (!task.IsFaulted && task.Result)
                 {
                     //DB Connect OK. Binding configuration in UI
                     _mainForm.AddLog("Database access successfull." );
@@ -86,8 +86,8 @@ namespace AppContainer
 
 
         /// <summary>
-        /// Runs on a thread-pool thread and returns true whenever it completes. Failures surface as
-        /// exceptions that task.Result rethrows in StartAsync.
+        /// Runs on a thread-pool thread and returns true whenever it completes. Failures fault
+        /// the task, which StartAsync logs as an anomaly.
         /// </summary>
         public async Task<bool> InitialzeAsync()
         {
@@ -103,7 +103,7 @@ namespace AppContainer
                 }
 
                 // getMainClient returns null when no client is flagged Main, for example after a
-                // database error. Then Numero throws and startup stops with a message box.
+                // database error. Then Numero throws and the start logs the anomaly.
                 _config = RessourceManifest.GetConfiguration(typeof(MainProgram).Assembly, _orcadia.getMainClient().Numero);
                 _deployment = RessourceManifest.GetDeployment(typeof(MainProgram).Assembly);
                 sconfigurationInfo = _config.ToString();

@@ -56,12 +56,13 @@ namespace AppContainer.Tests
         }
 
         [Fact]
-        public void StartFailsWithoutAMainEstablishment()
+        public void StartWithoutAMainEstablishmentShowsTheAnomaly()
         {
             SetEstablishments(null, "0001");
             var task = Start();
-            Assert.Equal(TaskStatus.Faulted, task.Status);
-            Assert.Empty(Application.OpenForms.OfType<AppContainerForm>());
+            Assert.Equal(TaskStatus.RanToCompletion, task.Status);
+            using (var form = Application.OpenForms.OfType<AppContainerForm>().Single())
+                Assert.Equal("Initialisation de la base de donnée a rencontré une annomalie.", form.Controls.Find("richTextBox1", true)[0].Text);
         }
     }
 }
