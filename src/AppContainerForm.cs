@@ -12,7 +12,7 @@ namespace AppContainer
         //Variables
         private List<Button> NavButtons = new List<Button>();
         private XElement configApp { get; set; }
-        private Form actifveForm = null;
+        private Form activeForm = null;
         private Button currentButton;
         //Constructor
         public AppContainerForm()
@@ -135,15 +135,15 @@ namespace AppContainer
         /// </summary>
         private void OpenChildForm(Form childForm, object btSender)
         {
-            if (actifveForm != null)
+            if (activeForm != null)
             {
                 //Line added so we can only have one child form
-                actifveForm.Close();
+                activeForm.Close();
             }
 
             ActivateButton(btSender);
 
-            actifveForm = childForm;
+            activeForm = childForm;
             childForm.TopLevel = false;
             childForm.TopMost = true;
             childForm.AutoSize = true;
@@ -155,14 +155,14 @@ namespace AppContainer
             childForm.Show();
         }
 
-        private void ActivateButton(object btSendder)
+        private void ActivateButton(object btSender)
         {
             // Clicking the button that is already active leaves its style unchanged.
-            if (btSendder != null && currentButton!=(btSendder as Button))
+            if (btSender != null && currentButton!=(btSender as Button))
             {
                 InactiveButtons();
 
-                currentButton = (btSendder as Button);
+                currentButton = (btSender as Button);
                 currentButton.ForeColor = Color.FromArgb(196, 87, 8);
                 currentButton.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             }

@@ -32,7 +32,7 @@ namespace AppContainer
     public partial class Form1 : Form
     {
         private Button currentButton = null;
-        private Form actifveForm;
+        private Form activeForm;
         private XElement configApp { get; set; }
 
         List<Button> NavButtons = new List<Button>();
@@ -142,12 +142,12 @@ namespace AppContainer
         private void OpenChildForm(Form childForm, object btSender)
         {
             // Only one child form is hosted at a time, so the previous one is closed first.
-            if (actifveForm != null)
+            if (activeForm != null)
             {
-                actifveForm.Close();
+                activeForm.Close();
             }
             ActivateButton(btSender);
-            actifveForm = childForm;
+            activeForm = childForm;
             // A form has to be non-top-level before it can be added to another control's Controls.
             childForm.TopLevel = false;
             childForm.TopMost = true;
@@ -160,15 +160,15 @@ namespace AppContainer
             childForm.BringToFront();
             childForm.Show();
         }
-        private void ActivateButton(object btSendder)
+        private void ActivateButton(object btSender)
         {
-            if (btSendder != null)
+            if (btSender != null)
             {
                 // Clicking the already active button leaves its styling unchanged.
-                if (currentButton != btSendder as Button)
+                if (currentButton != btSender as Button)
                 {
                     InactiveButtons();
-                    currentButton = btSendder as Button;
+                    currentButton = btSender as Button;
                     currentButton.ForeColor = Color.FromArgb(196, 87, 8);
                     currentButton.Font = new Font("Microsoft Sans Serif", 12, FontStyle.Regular, GraphicsUnit.Point, (byte)(0));
 

@@ -55,7 +55,7 @@ namespace AppContainer
             // initialisation task keeps running.
             int TimeOut_Task = 5000;
             //1. Initialize
-            Task<bool> task = InitialzeAsync();
+            Task<bool> task = InitializeAsync();
 
             //2. Wait for task until it finish or not
             if (await Task.WhenAny(task, Task.Delay(TimeOut_Task)) == task)
@@ -89,7 +89,7 @@ namespace AppContainer
         /// Runs on a thread-pool thread and returns true whenever it completes. Failures fault
         /// the task, which StartAsync logs as an anomaly.
         /// </summary>
-        public async Task<bool> InitialzeAsync()
+        public async Task<bool> InitializeAsync()
         {
             //Launch asynchronous task
             bool result = true;

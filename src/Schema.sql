@@ -1,4 +1,4 @@
--- Tables read by OrcadiaDAL.GetClientInto.
+-- Tables read by OrcadiaDAL.GetClientInfos.
 CREATE TABLE IF NOT EXISTS ETABLISSEMENT (
   ID INT NOT NULL PRIMARY KEY,
   DESIGNATION VARCHAR(255),

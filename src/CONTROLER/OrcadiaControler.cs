@@ -15,7 +15,7 @@ namespace AppContainer.CONTROLER
             var o = new Orcadia() { Clients = new List<ClientInfos>() };
             try
             {
-                o.Clients = OrcadiaDAL.GetClientInto(con);
+                o.Clients = OrcadiaDAL.GetClientInfos(con);
             }
             catch (Exception)
             {

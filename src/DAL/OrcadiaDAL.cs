@@ -18,7 +18,7 @@ namespace AppContainer.DAL
         /// Récupère les information de connexion aux établissement
         /// </summary>
         /// <returns>Liste d'établissement</returns>
-        public static List<ClientInfos> GetClientInto(DMISQLInterface con)
+        public static List<ClientInfos> GetClientInfos(DMISQLInterface con)
         {
             var clientList = new List<ClientInfos>();
             // The LEFT JOIN keeps every establishment. MAIN_ETABLISSEMENT is non-null only for the
