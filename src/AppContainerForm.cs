@@ -172,7 +172,7 @@ namespace AppContainer
         }
         #endregion
 
-        #region Functionnality Buotton
+        #region Functionality buttons
         private void buttonEasilys_Click(object sender, EventArgs e)
         {
             OpenChildForm(new MappingForm.MappingAppForm(), buttonEasilys);

@@ -92,7 +92,6 @@ namespace AppContainer
         public async Task<bool> InitializeAsync()
         {
             //Launch asynchronous task
-            bool result = true;
             return await Task.Factory.StartNew(() =>
             {
                 Orcadia _orcadia = null;
@@ -108,7 +107,7 @@ namespace AppContainer
                 _deployment = RessourceManifest.GetDeployment(typeof(MainProgram).Assembly);
                 sconfigurationInfo = _config.ToString();
                 ApplyDeployment(_deployment);
-                return result;
+                return true;
             });
 
         }
@@ -121,16 +120,16 @@ namespace AppContainer
         {
             try
             {
-                XElement x = deployment.Element("Copy");
+                XElement copy = deployment.Element("Copy");
                 var currentFolder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
 
-                if (x != null)
+                if (copy != null)
                 {
 
-                    foreach (var a in x.Element("Files")?.Elements("File").ToList())
+                    foreach (var file in copy.Element("Files")?.Elements("File").ToList())
                     {
-                        var name = a.Element("Name").Value;
-                        var to = a.Element("ToLocation").Value;
+                        var name = file.Element("Name").Value;
+                        var to = file.Element("ToLocation").Value;
                         Copy(name, currentFolder, to);
                     }
                 }

@@ -29,18 +29,18 @@ namespace AppContainer.DAL
             try
             {
                 var res = con.Select(query);
-                foreach (var a in res.Rows)
+                foreach (DataRow row in res.Rows)
                 {
 
                     // Field<int> on ID requires a non-null integer, while MAIN_ETABLISSEMENT is
                     // read as nullable.
                     clientList.Add(new ClientInfos()
                     {
-                        IdentDatabase = (a as DataRow).Field<int>("ID"),
-                        Code = (a as DataRow).Field<string>("CODE"),
-                        Designation = (a as DataRow).Field<string>("DESIGNATION"),
-                        Numero = (a as DataRow).Field<string>("NUMERO"),
-                        Main = (a as DataRow).Field<int?>("MAIN_ETABLISSEMENT") != null
+                        IdentDatabase = row.Field<int>("ID"),
+                        Code = row.Field<string>("CODE"),
+                        Designation = row.Field<string>("DESIGNATION"),
+                        Numero = row.Field<string>("NUMERO"),
+                        Main = row.Field<int?>("MAIN_ETABLISSEMENT") != null
 
                     });
                 }
